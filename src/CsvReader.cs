@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.IO;
+using Microsoft.VisualBasic.FileIO;
+
+namespace PrineLia.CsvReader {
+    public class CsvReader {
+
+        private CsvRow _headers;
+        private List<CsvRow>  _rows;
+
+        public CsvRow Headers { get { return _headers; } }
+        public ReadOnlyCollection<CsvRow> Rows { get { return _rows.AsReadOnly(); } }
+
+        public CsvReader(string filePath = null, bool hasHeaders = true, bool trimWhiteSpace = false) {
+            if (!String.IsNullOrEmpty(filePath)) {
+                _rows = new List<CsvRow>();
+                // The reader owns the file handle and closes it once loading finishes.
+                using (StreamReader _reader = new StreamReader(filePath)) {
+                    this.loadStream(_reader.BaseStream, hasHeaders, trimWhiteSpace);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Unlike the path constructor, this one trims whitespace by default.
+        /// </summary>
+        public CsvReader(Stream stream = null, bool hasHeaders = true, bool trimWhiteSpace = true) {
+            if (stream != null) {
+                _rows = new List<CsvRow>();
+                // The parser is disposed after loading, which also closes the caller's stream.
+                this.loadStream(stream, hasHeaders, trimWhiteSpace);
+            }
+        }
+
+        private void loadStream(Stream stream, bool hasHeaders = true, bool trimWhiteSpace = true) {
+            using (TextFieldParser _parser = new TextFieldParser(stream)) {
+                _parser.TextFieldType = FieldType.Delimited;
+                _parser.SetDelimiters(",");
+                _parser.TrimWhiteSpace = trimWhiteSpace;
+                // Quoted fields may contain commas without being split.
+                _parser.HasFieldsEnclosedInQuotes = true;
+                Int64 count = 0;
+                while (!_parser.EndOfData) {
+                    // Counts only the records returned by the parser.
+                    count++;
+
+                    string[] parts = _parser.ReadFields();
+
+                    // Only the first record can become the header. With hasHeaders false, every
+                    // record becomes a row and Headers stays unset.
+                    if (count == 1 && hasHeaders) {
+                        _headers = new CsvRow(parts);
+                    } else{
+                        _rows.Add(new CsvRow(parts));
+                    }
+                }
+            }
+        }
+
+    }
+}
