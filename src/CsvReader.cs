@@ -8,14 +8,13 @@ namespace PrineLia.CsvReader {
     public class CsvReader {
 
         private CsvRow _headers;
-        private List<CsvRow>  _rows;
+        private List<CsvRow>  _rows = new List<CsvRow>();
 
         public CsvRow Headers { get { return _headers; } }
         public ReadOnlyCollection<CsvRow> Rows { get { return _rows.AsReadOnly(); } }
 
         public CsvReader(string filePath = null, bool hasHeaders = true, bool trimWhiteSpace = false) {
             if (!String.IsNullOrEmpty(filePath)) {
-                _rows = new List<CsvRow>();
                 // The reader owns the file handle and closes it once loading finishes.
                 using (StreamReader _reader = new StreamReader(filePath)) {
                     this.loadStream(_reader.BaseStream, hasHeaders, trimWhiteSpace);
@@ -28,7 +27,6 @@ namespace PrineLia.CsvReader {
         /// </summary>
         public CsvReader(Stream stream = null, bool hasHeaders = true, bool trimWhiteSpace = true) {
             if (stream != null) {
-                _rows = new List<CsvRow>();
                 // The parser is disposed after loading, which also closes the caller's stream.
                 this.loadStream(stream, hasHeaders, trimWhiteSpace);
             }

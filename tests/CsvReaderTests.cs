@@ -33,5 +33,13 @@ namespace PrineLia.CsvReader.Tests {
             Assert.False(stream.CanRead);
         }
 
+        [Fact]
+        public void NoSourceLoadsNothing() {
+            foreach (CsvReader reader in new CsvReader[] { new CsvReader(""), new CsvReader((Stream)null) }) {
+                Assert.Null(reader.Headers);
+                Assert.Empty(reader.Rows);
+            }
+        }
+
     }
 }
