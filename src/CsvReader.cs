@@ -16,8 +16,8 @@ namespace PrineLia.CsvReader {
         public CsvReader(string filePath = null, bool hasHeaders = true, bool trimWhiteSpace = false) {
             if (!String.IsNullOrEmpty(filePath)) {
                 // The reader owns the file handle and closes it once loading finishes.
-                using (StreamReader _reader = new StreamReader(filePath)) {
-                    this.loadStream(_reader.BaseStream, hasHeaders, trimWhiteSpace);
+                using (StreamReader reader = new StreamReader(filePath)) {
+                    this.loadStream(reader.BaseStream, hasHeaders, trimWhiteSpace);
                 }
             }
         }
@@ -33,18 +33,18 @@ namespace PrineLia.CsvReader {
         }
 
         private void loadStream(Stream stream, bool hasHeaders = true, bool trimWhiteSpace = true) {
-            using (TextFieldParser _parser = new TextFieldParser(stream)) {
-                _parser.TextFieldType = FieldType.Delimited;
-                _parser.SetDelimiters(",");
-                _parser.TrimWhiteSpace = trimWhiteSpace;
+            using (TextFieldParser parser = new TextFieldParser(stream)) {
+                parser.TextFieldType = FieldType.Delimited;
+                parser.SetDelimiters(",");
+                parser.TrimWhiteSpace = trimWhiteSpace;
                 // Quoted fields may contain commas without being split.
-                _parser.HasFieldsEnclosedInQuotes = true;
+                parser.HasFieldsEnclosedInQuotes = true;
                 Int64 count = 0;
-                while (!_parser.EndOfData) {
+                while (!parser.EndOfData) {
                     // Counts only the records returned by the parser.
                     count++;
 
-                    string[] parts = _parser.ReadFields();
+                    string[] parts = parser.ReadFields();
 
                     // Only the first record can become the header. With hasHeaders false, every
                     // record becomes a row and Headers stays unset.
